@@ -1,0 +1,7 @@
+namespace DorneNo.Model
+{
+    public class AdminConsumer
+    {
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace DorneNo.Model
+{
+    public class Administrator
+    {
+    }
+}

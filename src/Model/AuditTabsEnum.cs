@@ -1,0 +1,7 @@
+namespace DorneNo.Model
+{
+    public enum AuditTabsEnum
+    {
+        ForMe
+    }
+}

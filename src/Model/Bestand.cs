@@ -1,0 +1,7 @@
+namespace DorneNo.Model
+{
+    public class Bestand
+    {
+        public string Base64Bestand { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DorneNo.Model
+{
+    public class DossierOnderdeel
+    {
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DorneNo.Model
+{
+    public class FullIngeplandeZorgWeekOverview
+    {
+        public bool HasNext { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DorneNo.Model
+{
+    public class MedicatieSchema
+    {
+        public byte[] Pdf { get; set; }
+    }
+}

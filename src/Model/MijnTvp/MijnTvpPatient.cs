@@ -1,0 +1,6 @@
+namespace DorneNo.Model.MijnTvp
+{
+    public class MijnTvpPatient
+    {
+    }
+}

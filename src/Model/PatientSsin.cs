@@ -1,0 +1,7 @@
+namespace DorneNo.Model
+{
+    public class PatientSsin
+    {
+        public string Ssin { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DorneNo.Model
+{
+    public class ToegelatenOrganisatie
+    {
+        public string Id { get; set; }
+    }
+}

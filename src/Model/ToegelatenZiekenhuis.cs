@@ -1,0 +1,7 @@
+namespace DorneNo.Model
+{
+    public class ToegelatenZiekenhuis
+    {
+        public string Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DorneNo.Model
+{
+    public class TokenResponse
+    {
+        public string AccessToken { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace DorneNo.Model
+{
+    public enum TypeZorgDossier
+    {
+        Wondzorg,
+        Medicaatbedeling
+    }
+}

@@ -1,0 +1,7 @@
+namespace DorneNo.Model
+{
+    public class UserConsumer
+    {
+        public string Name { get; set; }
+    }
+}

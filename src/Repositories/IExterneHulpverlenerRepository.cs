@@ -1,0 +1,11 @@
+using System.Threading.Tasks;
+using DorneNo.Model;
+using DorneNo.Model.Common;
+
+namespace DorneNo.Repositories
+{
+    public interface IExterneHulpverlenerRepository
+    {
+        Task<Result<ExterneHulpverlener>> FetchExterneHulpverleners(string patientssin);
+    }
+}
