@@ -170,11 +170,11 @@ namespace DorneNo.Services
          }
 
 
-          result.Content.Payload = result.Content.Payload.OrderByDescending(zorg => zorg.DatumBegin).ToList();
-
-
          if (result.HasError)
             throw new ServiceException(result.ErrorMessage);
+
+          result.Content.Payload = result.Content.Payload.OrderByDescending(zorg => zorg.DatumBegin).ToList();
+
 
          // Even from the current endpoint, care is kept only if it has no end date or ends after
          // now. Sorting happens before this filter, so the descending start-date order survives
