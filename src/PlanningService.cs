@@ -16,9 +16,9 @@ namespace DorneNo.Services
 
         public PlanningService(IPlanningRepository planningRepository)
         {
-            // Subtracting the DayOfWeek value and adding one lands on Monday. For a Wednesday (3),
-            // that is today minus 2 days.
-            _mondayInCurrentWeek = System.DateTime.Today.AddDays(-(int)System.DateTime.Today.DayOfWeek + 1);
+            // Going back (DayOfWeek + 6) % 7 days lands on Monday. For a Wednesday (3), that is today
+            // minus 2 days; for a Sunday (0), minus 6.
+            _mondayInCurrentWeek = System.DateTime.Today.AddDays(-(((int)System.DateTime.Today.DayOfWeek + 6) % 7));
 
 
             _planningRepository = planningRepository;
