@@ -10,11 +10,11 @@ namespace DorneNo.Services
     /// </summary>
     public class CheckAliveService : ICheckAliveService
     {
-        private readonly ICheckAliveRepository _checkAliveServiceRepository;
+        private readonly ICheckAliveRepository _checkAliveRepository;
 
         public CheckAliveService(ICheckAliveRepository checkAliveRepository)
         {
-            _checkAliveServiceRepository = checkAliveRepository;
+            _checkAliveRepository = checkAliveRepository;
         }
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace DorneNo.Services
         /// </summary>
         public async Task<CheckAlive> FetchCheckAlive(string division)
         {
-            var response = await _checkAliveServiceRepository.FetchCheckAlive(division).ConfigureAwait(false);
+            var response = await _checkAliveRepository.FetchCheckAlive(division).ConfigureAwait(false);
             if (response.HasError)
                 throw new ServiceException(response.ErrorMessage);
 
